@@ -97,6 +97,11 @@ namespace WinController
 
             this.redNetwork.OnRedNetworkChanged += this.NotifyRedNetworkChanged;
 
+            foreach (AdapterSettings eSetting in wicSetting.Adapters)
+            {
+                InitializeAdapter(eSetting);
+            }
+
             foreach (AdapterSettings eSetting in wicSetting.DataAdapters)
             {
                 InitializeDataAdapter(eSetting);

@@ -4,7 +4,6 @@ using VMRuntimeLib;
 using WinController.Extension;
 using WinController.Common;
 using WinController.Common.Network;
-using WinController.Common.Devices;
 using WinController.Common.Controllers;
 using WinController.Common.Adapters;
 using Libs.PraxisLogger;
@@ -16,17 +15,17 @@ namespace WinController
     public class Controller : ControllerBase
     {
         /// <summary>
-        /// VM5 and VM4 both use the same runtime target; any other type leaves target null and the
+        /// VMRuntime32PIN and VMRuntime16PIN both use the same runtime target; any other type leaves target null and the
         /// event wiring below throws.
         /// </summary>
         public Controller(ControllerSettings setting) : base(setting)
         {
             switch (Setting.ControllerType)
             {
-                case ControllerTypes.VM5:
+                case ControllerTypes.VMRuntime32PIN:
                     target = new VMRuntimeLib.CPTarget();
                     break;
-                case ControllerTypes.VM4:
+                case ControllerTypes.VMRuntime16PIN:
                     target = new VMRuntimeLib.CPTarget();
                     break;
             }

@@ -156,7 +156,7 @@ namespace WinController.Common
 
         private void SetupWatchForChanges(string path)
         {
-            string folder = System.IO.Path.GetDirectoryName(path);
+            string folder = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path));
             watcher = new System.IO.FileSystemWatcher();
             watcher.Path = folder;
 

@@ -450,6 +450,7 @@ namespace WinController.Common.Controllers
             if (this.wicSetting.ExternalControllers.Exists(ec => ec.ControllerName == sName))
             {
                 this.wicSetting.ExternalControllers.RemoveAll(ec => ec.ControllerName == sName);
+                this.externalControllers.Remove(sName);
                 return true;
             }
 

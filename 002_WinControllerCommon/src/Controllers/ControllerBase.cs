@@ -451,9 +451,9 @@ namespace WinController.Common.Controllers
         public void SetTaskCycle(string taskName, int cycle)
         {
             if (TaskNames.Contains(taskName))
-                target.SetTaskCycle((uint)TaskNames.IndexOf(taskName), cycle);
+                target.SetTaskCycle((uint)cycle, TaskNames.IndexOf(taskName));
             else
-                target.SetTaskCycle(0, cycle);
+                target.SetTaskCycle((uint)cycle, 0);
         }
 
         public ushort GetProgramCRC(string taskName)
@@ -529,7 +529,7 @@ namespace WinController.Common.Controllers
             if (controllerSettings != null)
             {
                 var xcpPath = Path.GetDirectoryName(controllerSettings.DCPFilePath);
-                package.AddDirectory(Path.GetDirectoryName(xcpPath));
+                package.AddDirectory(xcpPath);
             }
             return package.GetPackageData();
         }

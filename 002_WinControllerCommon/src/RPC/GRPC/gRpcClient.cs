@@ -9,7 +9,7 @@ namespace WinController.Common.RPC.GRPC
 {
     public class GRPCClient : IRPCClient
     {
-        private string serverAddress;
+        private string serverAddress = "127.0.0.1";
         private int serverPort = 8080;
 
         public GRPCClient()

@@ -1,5 +1,4 @@
 using CPDev.Public;
-using DevAdapter;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
 using Google.Protobuf.WellKnownTypes;
@@ -8,7 +7,6 @@ using ProcDCP;
 using System;
 using System.Collections.Generic;
 using WinController.Common.Controllers;
-using WinController.Common.XpStruct;
 using Empty = Google.Protobuf.WellKnownTypes.Empty;
 
 namespace WinController.Common.RPC.GRPC
@@ -96,7 +94,7 @@ namespace WinController.Common.RPC.GRPC
 
         public string[] GetDataAdapters()
         {
-            var arr = gRpcClient.GetControllers(new Google.Protobuf.WellKnownTypes.Empty(), callInfo).Value;
+            var arr = gRpcClient.GetDataAdapters(new Google.Protobuf.WellKnownTypes.Empty(), callInfo).Value;
 
             var retArr = new string[arr.Count];
             arr.CopyTo(retArr, 0);
@@ -106,7 +104,7 @@ namespace WinController.Common.RPC.GRPC
 
         public string[] GetExternalControllers(bool active)
         {
-            var arr = gRpcClient.GetControllers(new Google.Protobuf.WellKnownTypes.Empty(), callInfo).Value;
+            var arr = gRpcClient.GetExternalControllers(new ArgumentBool { Value = active }, callInfo).Value;
 
             var retArr = new string[arr.Count];
             arr.CopyTo(retArr, 0);

@@ -3,7 +3,7 @@ using Grpc.Core;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using WinController.Common.Controllers;
-using static CPDevService;
+using static WinController.Common.RPC.GRPC.CPDevService;
 
 namespace WinController.Common.RPC.GRPC
 {
