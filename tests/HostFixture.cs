@@ -35,7 +35,7 @@ namespace WinController.Tests
                 File.Copy(file, Path.Combine(Data, Path.GetFileName(file)));
 
             var settings = new WinControllerSetting { RPCPort = 8080 };
-            settings.Adapters.Add(new AdapterSettings(TestDll, typeof(TestDriver).FullName) { Active = true });
+            settings.Adapters.Add(new AdapterSettings(TestDll, typeof(TestDriver).FullName) { Active = true, ConfigurationString = "driver-config" });
             settings.DataAdapters.Add(new AdapterSettings(TestDll, typeof(TestDataAdapter).FullName) { Active = true });
             settings.ExternalControllers.Add(new ExternalControllerSettings("EXT_CFG", "PLC_SRC") { RetryDelay = 100 });
             settings.Controllers.Add(Controller("PLC_IO", "io.dcp", false));

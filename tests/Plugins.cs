@@ -14,7 +14,7 @@ namespace WinController.Tests
         public static float AnalogInput;
         public static bool BinaryOutput;
         public static float AnalogOutput;
-        private string configuration = "driver-config";
+        private string configuration;
 
         public string GetDeviceName() => "TestDriver";
         public void SetUILangCode(int langCode) { }
@@ -50,7 +50,7 @@ namespace WinController.Tests
         public static int CounterMatches;
         public static string[] Controllers;
         public static bool CycleEnded;
-        private string configuration = "adapter-config";
+        private string configuration;
 
         public string GetName() => "TestDataAdapter";
         public void SetUILangCode(int langCode) { }
