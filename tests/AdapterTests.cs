@@ -12,6 +12,9 @@ namespace WinController.Tests
     [Collection("Host")]
     public class AdapterTests
     {
+        // A remote tool's client that has reached no controller yet.
+        private readonly IRPCClient client = new WinController.Common.RPC.GRPC.GRPCClient();
+
         public AdapterTests(HostFixture host)
         {
         }
@@ -19,7 +22,7 @@ namespace WinController.Tests
         [Fact]
         public void IOAdapterOverRpc()
         {
-            IRPCAdapter adapter = RPCManager.Client.GetAdapterClient("TestDriver");
+            IRPCAdapter adapter = client.GetAdapterClient("TestDriver");
             Assert.Equal("TestDriver", adapter.GetName());
             Assert.Equal(TestDll, adapter.GetPathDll());
             Assert.Equal(1, adapter.GetIOCount(IOTypes.AnalogOutput));
@@ -49,7 +52,7 @@ namespace WinController.Tests
         [Fact]
         public void DataAdapterOverRpc()
         {
-            IRPCDataAdapter adapter = RPCManager.Client.GetDataAdapterClient("TestDataAdapter");
+            IRPCDataAdapter adapter = client.GetDataAdapterClient("TestDataAdapter");
             Assert.Equal("TestDataAdapter", adapter.GetName());
             Assert.Equal(TestDll, adapter.GetPathDll());
 

@@ -40,6 +40,8 @@ namespace WinController.Tests
             Assert.True(Until(() => TestDataAdapter.CycleEnded && TestDataAdapter.ConfigurationName != null));
             Assert.Equal(Path.Combine(Data, "plain.dcp"), TestDataAdapter.ConfigurationName);
             Assert.Equal(new byte[] { 0xD2, 0x04 }, TestDataAdapter.ValueByAddress);
+            Assert.Equal(new byte[] { 1 }, TestDataAdapter.FlagByName);
+            Assert.Null(TestDataAdapter.LocalByName);
             Assert.Equal(new[] { "FLAG_A", "FLAG_B" }, TestDataAdapter.Flags);
             Assert.Equal(1, TestDataAdapter.CounterMatches);
             Assert.Contains("PLC_IO", TestDataAdapter.Controllers);

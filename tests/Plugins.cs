@@ -40,12 +40,14 @@ namespace WinController.Tests
 
     /// <summary>
     /// The data adapter the host loads from this assembly. On the cycles of PLC_DATA it writes VALUE
-    /// by name and notes what the accessor gives back.
+    /// by name and address, and notes what the accessor gives back.
     /// </summary>
     public class TestDataAdapter : IDataAdapter
     {
         public static string ConfigurationName;
         public static byte[] ValueByAddress;
+        public static byte[] FlagByName;
+        public static byte[] LocalByName;
         public static string[] Flags;
         public static int CounterMatches;
         public static string[] Controllers;
@@ -65,6 +67,9 @@ namespace WinController.Tests
                 return;
             accessor.SetData("VALUE", new byte[] { 0xD2, 0x04 });
             ValueByAddress = accessor.GetData(4, 2);
+            accessor.SetData(6, new byte[] { 1 });
+            FlagByName = accessor.GetData("FLAG_A");
+            LocalByName = accessor.GetData("LOCAL");
             Flags = accessor.GetVariableInfo("{^FLAG_}").Select(v => v.Name).ToArray();
             CounterMatches = accessor.GetVariableInfo("COUNTER").Count();
             Controllers = accessor.GetContext().Controllers.Select(c => c.GetControllerName()).ToArray();
