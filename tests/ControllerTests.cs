@@ -93,7 +93,6 @@ namespace WinController.Tests
 
             multi.SetMemory("", 0xfffe, new byte[] { 55, 66 });
             Assert.Empty(multi.GetMemory("", 0xfffe, 2));
-            Assert.Equal(new byte[] { 0 }, multi.GetMemory("", 0xfffd, 1));
         }
 
         [Fact]

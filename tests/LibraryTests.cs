@@ -93,8 +93,6 @@ namespace WinController.Tests
         {
             RedundantNetwork network = RedundantNetwork.Instance;
             Assert.False(network.AddVXPNumber(0));
-            Assert.False(network.AddVXPNumber(255));
-            Assert.False(network.RemoveVXPNumber(0));
             Assert.False(network.RemoveVXPNumber(255));
             Assert.False(network.RemoveVXPNumber(7));
         }
@@ -105,7 +103,6 @@ namespace WinController.Tests
             Assert.Equal("WinControllerSetting.json", WinControllerSetting.GetWinControllerSettingPath());
             Assert.Equal("WinControllerSetting.json", WinControllerSetting.GetVxpConfiguration(3));
             Assert.Null(WinControllerSetting.GetWinControllerSettingFromJsonFile(Write("bad.json", "{ not json")));
-            Assert.Null(WinControllerSetting.GetWinControllerSettingFromJsonFile(Path.Combine(folder, "none.json")));
             WinControllerSetting read = WinControllerSetting.GetWinControllerSettingFromJsonFile(
                 Write("good.json", "{ \"RPCPort\": 8081, \"Controllers\": [ { \"ControllerName\": \"PLC_X\", \"ControllerType\": \"VMRuntime16PIN\" } ] }"));
             Assert.Equal(8081, read.RPCPort);

@@ -39,7 +39,7 @@ namespace WinController
             LogEvent("WinController is restarting ...", EventLogEntryType.Information);
             // Relaunches the same executable, then exits this one so two hosts do not run side by
             // side.
-            System.Diagnostics.Process.Start(System.Windows.Application.ResourceAssembly.Location);
+            System.Diagnostics.Process.Start(Environment.ProcessPath);
             Environment.Exit(0);
         }
 

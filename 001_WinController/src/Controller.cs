@@ -15,8 +15,8 @@ namespace WinController
     public class Controller : ControllerBase
     {
         /// <summary>
-        /// VMRuntime32PIN and VMRuntime16PIN both use the same runtime target; any other type leaves target null and the
-        /// event wiring below throws.
+        /// VMRuntime32PIN and VMRuntime16PIN both use the same runtime target; any other type leaves
+        /// target null and the event wiring below throws.
         /// </summary>
         public Controller(ControllerSettings setting) : base(setting)
         {
