@@ -129,6 +129,8 @@ namespace WinController.Tests
         {
             Assert.Equal(name, client.GetName());
             Assert.Equal(ControllerTypes.VMRuntime32PIN, ((ICPDevControllerInterface)client).GetType());
+            string native = Path.Combine(Data, "native.so");
+            host.HostController(name).Setting.NativeLibraries.Add(native);
             ControllerSettings settings = client.GetConfiguration();
             Assert.Equal(name, settings.ControllerName);
             Assert.False(settings.Stopped);
@@ -141,6 +143,7 @@ namespace WinController.Tests
             Assert.True(back.Stopped);
             Assert.Equal(ControllerTypes.VMRuntime16PIN, back.ControllerType);
             Assert.Equal(settings.DCPFilePath, back.DCPFilePath);
+            Assert.Equal(new[] { native }, back.NativeLibraries);
         }
 
         [Fact]

@@ -49,7 +49,8 @@ namespace WinController.Common.RPC.GRPC
                 ControllerName = resp.ControllerName,
                 ControllerType = (ControllerTypes)resp.ControllerType,
                 DCPFilePath = resp.DCPFilePath,
-                Stopped = resp.Stopped
+                Stopped = resp.Stopped,
+                NativeLibraries = new List<string>(resp.NativeLibraries)
             };
         }
 
@@ -143,7 +144,8 @@ namespace WinController.Common.RPC.GRPC
                 ControllerName = settings.ControllerName,
                 ControllerType = (GetConfigurationReply.Types.ControllerTypes)settings.ControllerType,
                 DCPFilePath = settings.DCPFilePath,
-                Stopped = settings.Stopped
+                Stopped = settings.Stopped,
+                NativeLibraries = { settings.NativeLibraries }
             }, callInfo).Value;
         }
 
@@ -225,7 +227,8 @@ namespace WinController.Common.RPC.GRPC
                 ControllerName = cont.ControllerName,
                 ControllerType = (GetConfigurationReply.Types.ControllerTypes)cont.ControllerType,
                 DCPFilePath = cont.DCPFilePath,
-                Stopped = cont.Stopped
+                Stopped = cont.Stopped,
+                NativeLibraries = { cont.NativeLibraries }
             });
         }
 
@@ -309,7 +312,8 @@ namespace WinController.Common.RPC.GRPC
                 ControllerName = request.ControllerName,
                 ControllerType = (ControllerTypes) request.ControllerType,
                 DCPFilePath = request.DCPFilePath,
-                Stopped = request.Stopped
+                Stopped = request.Stopped,
+                NativeLibraries = new List<string>(request.NativeLibraries)
             })});
         }
 
