@@ -55,6 +55,12 @@ namespace WinController.Tests
             Assert.Equal(CRCUtils.CalculateCRC(Path.Combine(Data, "plain.xcp")), client.GetProgramCRC("MAIN"));
             Assert.NotEqual(0, client.GetProgramCRC("MAIN"));
             Assert.Equal(0, client.GetProgramCRC("NONE"));
+
+            // A controller on its own: no handler for the load, and an unknown variable asked first.
+            var alone = new Controller(new ControllerSettings("PLC_ALONE", ControllerTypes.VMRuntime32PIN));
+            Assert.Equal(0, alone.LoadConfiguration(Path.Combine(Data, "plain.dcp")));
+            Assert.Null(alone.GetVariableData("NONE"));
+            Assert.Equal(4u, alone.GetVariableData("VALUE").Address);
         }
 
         [Fact]
@@ -101,6 +107,8 @@ namespace WinController.Tests
             client.LoadConfiguration(Path.Combine(Data, "plain.dcp"));
             client.SetTaskCycle("MAIN", 35);
             Assert.Equal(35u, client.GetTaskState("MAIN").CycleTime);
+            Assert.Equal(20u, ControllerClient("PLC_MULTI").GetTaskState("TASK1").CycleTime);
+            Assert.Equal(40u, ControllerClient("PLC_MULTI").GetTaskState("TASK2").CycleTime);
         }
 
         [Fact]

@@ -58,14 +58,15 @@ namespace WinController.Tests
         public static IRPCController ControllerClient(string name) => RPCManager.Client.GetControllerClient(name);
 
         /// <summary>
-        /// The host's own controller object, for what the RPC does not carry.
+        /// A field of the host's CPDevService, for what the RPC does not carry.
         /// </summary>
-        public ControllerBase HostController(string name)
+        public T HostField<T>(string field)
         {
             object host = typeof(MainWindowViewModel).GetField("_controller", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ViewModel);
-            var controllers = (Dictionary<string, ControllerBase>)typeof(CPDevService).GetField("controllers", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
-            return controllers[name];
+            return (T)typeof(CPDevService).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
         }
+
+        public ControllerBase HostController(string name) => HostField<Dictionary<string, ControllerBase>>("controllers")[name];
 
         /// <summary>
         /// Polls the condition until it holds; a call that throws counts as not yet.

@@ -46,6 +46,8 @@ namespace WinController.Tests
             Assert.Equal(9000, setting.RPCPort);
             using var raised = new ManualResetEventSlim();
             setting.OnSettingsFileChanged += (sender, e) => raised.Set();
+            File.WriteAllText(Path.Combine(Path.GetDirectoryName(path), "03_VxpConfiguration.json"), "{}");
+            Assert.False(raised.Wait(6500));
             File.AppendAllText(path, " ");
             Assert.True(raised.Wait(15000));
         }
@@ -72,6 +74,12 @@ namespace WinController.Tests
             Assert.Equal(new[] { "a.txt", "main.cpcfg", "main.dcp", "main.xcp", "single.txt" },
                 Directory.GetFiles(target).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
             Assert.Equal("code", File.ReadAllText(Path.Combine(target, "main.xcp")));
+
+            var stream = new MemoryStream();
+            using (var zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
+                zip.CreateEntryFromFile(single, "sub/single.txt");
+            new DeploymentPackage(stream.ToArray()).Extract(target);
+            Assert.Equal("s", File.ReadAllText(Path.Combine(target, "sub", "single.txt")));
 
             Assert.Throws<FileNotFoundException>(() => new DeploymentPackage().AddProject(Path.Combine(folder, "none.dcp")));
         }
@@ -101,7 +109,7 @@ namespace WinController.Tests
         public void SettingsFileLocationAndReading()
         {
             Assert.Equal("WinControllerSetting.json", WinControllerSetting.GetWinControllerSettingPath());
-            Assert.Equal("WinControllerSetting.json", WinControllerSetting.GetVxpConfiguration(3));
+            Assert.Equal("03_VxpConfiguration.json", WinControllerSetting.GetVxpConfiguration(3));
             Assert.Null(WinControllerSetting.GetWinControllerSettingFromJsonFile(Write("bad.json", "{ not json")));
             WinControllerSetting read = WinControllerSetting.GetWinControllerSettingFromJsonFile(
                 Write("good.json", "{ \"RPCPort\": 8081, \"Controllers\": [ { \"ControllerName\": \"PLC_X\", \"ControllerType\": \"VMRuntime16PIN\" } ] }"));

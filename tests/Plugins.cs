@@ -52,6 +52,7 @@ namespace WinController.Tests
         public static int CounterMatches;
         public static string[] Controllers;
         public static bool CycleEnded;
+        public static int Closed;
         private string configuration;
 
         public string GetName() => "TestDataAdapter";
@@ -59,7 +60,7 @@ namespace WinController.Tests
         public bool LoadSavedConfiguration(string configuration) { this.configuration = configuration; return true; }
         public string SaveCurrentConfiguration() => configuration;
         public bool Open() => true;
-        public bool Close() => true;
+        public bool Close() { Closed++; return true; }
 
         public void CycleStartDataExchangeRequest(ControllerState state, IControllerDataAccessor accessor)
         {

@@ -1,7 +1,9 @@
 using System.IO;
 using System.Linq;
+using WinController.Common;
 using WinController.Common.Adapters;
 using WinController.Common.Controllers;
+using WinController.Common.RPC;
 using Xunit;
 using static WinController.Tests.HostFixture;
 
@@ -31,6 +33,18 @@ namespace WinController.Tests
             Assert.True(Until(() => ControllerClient("PLC_SRC").IsRunning() && ControllerClient("PLC_DATA").IsRunning()));
             Assert.False(ControllerClient("PLC_MULTI").IsRunning());
             Assert.Equal(new[] { "TASK1", "TASK2" }, ControllerClient("PLC_MULTI").GetTaskNames());
+
+            // A folder with no settings file: the start fails, and the failure is logged.
+            Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(Work, "no-settings")).FullName);
+            try
+            {
+                new MainWindowViewModel();
+                Assert.True(Until(() => Directory.GetFiles("Log").Any(f => File.ReadAllText(f).Contains("FileNotFoundException"))));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(Work);
+            }
         }
 
         [Fact]
@@ -40,6 +54,10 @@ namespace WinController.Tests
             host.ViewModel.Stop();
             Assert.All(running, name => Assert.False(ControllerClient(name).IsRunning()));
             Assert.All(running, name => Assert.True(ControllerClient(name).StartMachine()));
+
+            RPCManager.Server.Stop();
+            RPCManager.Server.StartHost("0.0.0.0", 8080);
+            Assert.True(Until(() => host.Service.GetControllers().Length > 0));
         }
 
         [Fact]
@@ -49,8 +67,13 @@ namespace WinController.Tests
             Assert.Contains("PLC_LIST", host.Service.GetControllers());
             Assert.False(host.Service.AddController("PLC_LIST", ControllerTypes.VMRuntime32PIN));
             Assert.False(host.Service.AddController("EXT_CFG", ControllerTypes.VMRuntime32PIN));
+            ControllerBase listed = host.HostController("PLC_LIST");
+            listed.LoadConfiguration(Path.Combine(Data, "plain.dcp"));
+            Assert.True(listed.StartMachine());
             Assert.True(host.Service.RemoveController("PLC_LIST"));
+            Assert.False(listed.IsRunning);
             Assert.DoesNotContain("PLC_LIST", host.Service.GetControllers());
+            Assert.DoesNotContain(host.HostField<IWinControllerSetting>("wicSetting").Controllers, c => c.ControllerName == "PLC_LIST");
             Assert.False(host.Service.RemoveController("PLC_LIST"));
         }
 
@@ -75,7 +98,9 @@ namespace WinController.Tests
             Assert.True(host.Service.AddDataAdapter(package.GetPackageData()));
             Assert.Contains("TestDataAdapter#3", host.Service.GetDataAdapters());
 
+            int closed = TestDataAdapter.Closed;
             Assert.True(host.Service.RemoveDataAdapter("TestDataAdapter#2"));
+            Assert.Equal(closed + 1, TestDataAdapter.Closed);
             Assert.True(host.Service.RemoveDataAdapter("TestDataAdapter#3"));
             Assert.Equal(new[] { "TestDataAdapter" }, host.Service.GetDataAdapters());
         }

@@ -3,6 +3,7 @@ using Microsoft.Win32;
 using PraxisLogViewer.Models.Command;
 using PraxisLogViewer.Models.Common;
 using PraxisLogViewer.ViewModels;
+using System;
 using System.Threading.Tasks;
 using WinController.Extension;
 
@@ -11,6 +12,7 @@ namespace WinController
     public class MainWindowViewModel : BindableObject
     {
         private CPDevWinController _controller = null;
+        private Task _start = null;
         private LogViewModel _logViewModel = null;
         private FileLogViewModel _fileLogViewModel = null;
         private RuntimeLogViewModel _runtimeLogViewModel = null;
@@ -31,18 +33,25 @@ namespace WinController
             IsVisible = false;
             CanPause = true;
 
-            // _controller stays null until this task runs, so Stop may find nothing to stop if
-            // called early.
-            Task.Run(() =>
+            // _controller stays null until this task runs; a start that fails is logged.
+            _start = Task.Run(() =>
             {
-                _controller = new CPDevWinController();
-                _controller.Start();
+                try
+                {
+                    _controller = new CPDevWinController();
+                    _controller.Start();
+                }
+                catch (Exception e)
+                {
+                    PraxisLogger.Instance.Error(e);
+                }
             });
         }
 
         public void Stop()
         {
-            // Null-conditional because the background start may not have assigned _controller yet.
+            // Waits for the background start; _controller is still null if it failed.
+            _start.Wait();
             _controller?.Stop();
         }
 

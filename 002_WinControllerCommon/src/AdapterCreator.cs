@@ -303,7 +303,7 @@ namespace WinController.Common
                                                    XmlConvert.DecodeName(x.Attribute("Adapter").Value),
                                                    processorDCP.GetVariableData(XmlConvert.DecodeName(x.Attribute("Variable").Value))
                                                    )
-                            );
+                            ).ToList();
 
                 this.Clear();
 

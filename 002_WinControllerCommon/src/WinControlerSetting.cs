@@ -82,7 +82,7 @@ namespace WinController.Common
             }
             else if (OperatingSystem.IsLinux())
             {
-                return "WinControllerSetting.json";
+                return $"{XPNr:D2}_VxpConfiguration.json";
             }
             else
             {
@@ -160,13 +160,13 @@ namespace WinController.Common
             watcher = new System.IO.FileSystemWatcher();
             watcher.Path = folder;
 
-            // Watch for changes in LastAccess and LastWrite times, and 
+            // Watch for changes in LastWrite times, and 
             // the renaming of files or directories.
-            watcher.NotifyFilter = NotifyFilters.LastAccess | NotifyFilters.LastWrite
+            watcher.NotifyFilter = NotifyFilters.LastWrite
                | NotifyFilters.FileName | NotifyFilters.DirectoryName;
 
-            // Only watch json files.
-            watcher.Filter = "*.json";
+            // Only watch the settings file.
+            watcher.Filter = System.IO.Path.GetFileName(path);
 
             // Add event handlers.
             watcher.Changed += new FileSystemEventHandler(OnChanged);

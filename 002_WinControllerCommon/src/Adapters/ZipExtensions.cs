@@ -37,6 +37,8 @@ namespace WinController.Common.Adapters
                     Directory.CreateDirectory(Path.GetDirectoryName(completeFileName));
                     continue;
                 }
+                // A file in a subfolder may come with no entry for that folder.
+                Directory.CreateDirectory(Path.GetDirectoryName(completeFileName));
                 file.ExtractToFile(completeFileName, true);
             }
         }

@@ -253,6 +253,7 @@ namespace WinController.Common.Controllers
 
             ExternalControllerSettings externalControllerSetting = new ExternalControllerSettings(sName, sServiceUrl);
             externalControllerSetting.RetryDelay = iRetryDelay;
+            externalControllerSetting.TcpConnection = bTcpConnection;
 
             // Initialize External Controller
             if (InitializeExternalController(externalControllerSetting))
@@ -398,9 +399,11 @@ namespace WinController.Common.Controllers
 
                 ControllerBase theController = this.controllers[sName];
 
-                // Remove the Controller from the Collection
+                // Remove the Controller from the Collection and from the configuration settings
                 result = this.controllers.Remove(sName);
+                this.wicSetting.Controllers.RemoveAll(c => c.ControllerName == sName);
 
+                theController.StopMachine();
                 theController.RemoveControllerService();
             }
 
@@ -427,6 +430,12 @@ namespace WinController.Common.Controllers
                 foreach (DataAdapterBase adapter in specifiedAdapters)
                 {
                     this.wicSetting.DataAdapters.Remove(adapter.Setting);
+                }
+
+                // Close the data adapters
+                foreach (DataAdapterBase adapter in specifiedAdapters)
+                {
+                    adapter.Close();
                 }
 
                 // Finally remove the adapter from the execution context
@@ -890,7 +899,7 @@ namespace WinController.Common.Controllers
                 return;
             }
 
-            if ((loadConfigurationEventArgs.ResultCode != 0) && (dcp == null))
+            if ((loadConfigurationEventArgs.ResultCode != 0) || (dcp == null))
             {
                 return;
             }

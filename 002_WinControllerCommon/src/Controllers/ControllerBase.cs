@@ -141,12 +141,12 @@ namespace WinController.Common.Controllers
             foreach (ProcDCP.Variable v in updateRequests)
                 if (v != null)
                     target.GetData(v);
-            this.OnCycleEnd.Invoke(this);
+            this.OnCycleEnd?.Invoke(this);
         }
 
         protected virtual void target_OnCycleStart()
         {
-            this.OnCycleStart.Invoke(this);
+            this.OnCycleStart?.Invoke(this);
         }
 
         public void CreateControllerService()
@@ -201,7 +201,8 @@ namespace WinController.Common.Controllers
                 if (v != null)
                     return v;
                 v = processorDCP.GetVariableData(name);
-                updateRequests.Add(v);
+                if (v != null)
+                    updateRequests.Add(v);
                 return v;
             }
             catch { }
@@ -238,8 +239,8 @@ namespace WinController.Common.Controllers
             {
                 foreach (string lib in Setting.NativeLibraries)
                     target.RegisterNativeLibrary(lib);
-                isRunning = true;
-                return target.Run(0x41) > 0;
+                isRunning = target.Run(0x41) > 0;
+                return isRunning;
             }
             catch
             {
@@ -254,10 +255,10 @@ namespace WinController.Common.Controllers
             return target.Stop() > 0;
         }
 
-        public void SetTaskData(TaskData taskData)
+        public void SetTaskData(TaskData taskData, int task = 0)
         {
-            target.SetTaskCycle(taskData.CycleLength, 0);
-            target.SetCycleStart(taskData.StartAddress, 0);
+            target.SetTaskCycle(taskData.CycleLength, task);
+            target.SetCycleStart(taskData.StartAddress, task);
         }
 
         public object GetData(ushort Address, Type RequestClass)
@@ -329,7 +330,7 @@ namespace WinController.Common.Controllers
 
         public int GetTaskCount()
         {
-            return processorDCP.TaskNames.Count;
+            return processorDCP != null ? processorDCP.TaskNames.Count : 0;
         }
 
         public int LoadConfiguration(string sDCPFile)
@@ -372,7 +373,7 @@ namespace WinController.Common.Controllers
                 {
                     string taskName = TaskNames[t];
                     TaskData taskData = processorDCP.GetTaskData(taskName);
-                    SetTaskData(taskData);
+                    SetTaskData(taskData, t);
                 }
 
                 isConfigured = true;
@@ -384,7 +385,7 @@ namespace WinController.Common.Controllers
             }
             finally
             {
-                this.OnLoadConfiguration(this, new LoadConfigurationEventArgs(processorDCP, retVal));
+                this.OnLoadConfiguration?.Invoke(this, new LoadConfigurationEventArgs(processorDCP, retVal));
             }
             return retVal;
         }
@@ -438,6 +439,8 @@ namespace WinController.Common.Controllers
 
         public VMTaskState GetTaskState(string taskName)
         {
+            if (TaskNames.Contains(taskName))
+                target.SelectTask(TaskNames.IndexOf(taskName));
             return target.GetTaskState();
         }
 

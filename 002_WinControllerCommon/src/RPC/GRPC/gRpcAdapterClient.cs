@@ -121,11 +121,11 @@ namespace WinController.Common.RPC.GRPC
         /// <returns>The adapter object</returns>
         private ICPDevAdapterInterface GetRequestAdapter(ServerCallContext context)
         {
-            if (adapters.ContainsKey(context.RequestHeaders.GetValue(RPCManager.ServerKey)))
+            if (adapters.ContainsKey(context.RequestHeaders.GetValue(RPCManager.ServerKey) ?? ""))
             {
                 return adapters[context.RequestHeaders.GetValue(RPCManager.ServerKey)];
             }
-            else return null;
+            else throw new RpcException(new Status(StatusCode.NotFound, "No service registered under this name"));
         }
     }
 }

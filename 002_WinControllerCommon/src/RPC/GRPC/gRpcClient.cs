@@ -98,8 +98,8 @@ namespace WinController.Common.RPC.GRPC
                 return; //already getting hosted: don't restart
             }
 
-            IPAddress = ipAddress;
-            Port = port;
+            // Another address or port: the server there is shut down first.
+            server?.ShutdownAsync().Wait();
 
             server = new Server
             {
@@ -109,15 +109,21 @@ namespace WinController.Common.RPC.GRPC
                     CPDevAdapter.BindService(cpDevAdapters),
                     CPDevDataAdapter.BindService(cpDevDataAdapters)
                 },
-                Ports = { new ServerPort(IPAddress, Port, ServerCredentials.Insecure) }
+                Ports = { new ServerPort(ipAddress, port, ServerCredentials.Insecure) }
             };
 
             server.Start();
+
+            // Recorded once hosting, so a start that failed can be tried again.
+            IPAddress = ipAddress;
+            Port = port;
         }
 
         public void Stop()
         {
             server?.ShutdownAsync().Wait();
+            server = null;
+            IPAddress = null;
         }
 
         public void RegisterService(string name, ICPDevServiceInterface service)

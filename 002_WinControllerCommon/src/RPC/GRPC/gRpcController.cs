@@ -355,14 +355,14 @@ namespace WinController.Common.RPC.GRPC
 
         private ICPDevControllerInterface GetRequestController(ServerCallContext context)
         {
-            string serviceKey = context.RequestHeaders.GetValue(RPCManager.ServerKey);
+            string serviceKey = context.RequestHeaders.GetValue(RPCManager.ServerKey) ?? "";
 
             if (controllers.ContainsKey(serviceKey))
             {
                 return (ICPDevControllerInterface)controllers[serviceKey];
             }
 
-            return null;
+            throw new RpcException(new Status(StatusCode.NotFound, "No service registered under this name"));
         }
     }
 }

@@ -80,14 +80,14 @@ namespace WinController.Common.RPC.GRPC
 
         private ICPDevDataAdapterInterface GetRequestDataAdapter(ServerCallContext context)
         {
-            string serviceKey = context.RequestHeaders.GetValue(RPCManager.ServerKey);
+            string serviceKey = context.RequestHeaders.GetValue(RPCManager.ServerKey) ?? "";
 
             if (dataAdapters.ContainsKey(serviceKey))
             {
                 return (ICPDevDataAdapterInterface)dataAdapters[serviceKey];
             }
 
-            return null;
+            throw new RpcException(new Status(StatusCode.NotFound, "No service registered under this name"));
         }
     }
 }

@@ -15,13 +15,14 @@ namespace WinController.Common.RPC.GRPC
     {
         CPDevService.CPDevServiceClient gRpcClient;
         Metadata callInfo;
+        Channel channel;
         public gRpcServiceClient(string target, string serviceName) {
             var callInfo = new Metadata();
             callInfo.Add(RPCManager.ServerKey, serviceName ?? "");
 
             this.callInfo = callInfo;
 
-            Channel channel = new Channel(target, ChannelCredentials.Insecure);
+            channel = new Channel(target, ChannelCredentials.Insecure);
             gRpcClient = new CPDevService.CPDevServiceClient(channel);
         }
 
@@ -29,7 +30,7 @@ namespace WinController.Common.RPC.GRPC
 
         public void Close()
         {
-
+            channel.ShutdownAsync().Wait();
         }
 
         public bool VerifyAvailability()

@@ -214,13 +214,13 @@ namespace WinController.Common.RPC.GRPC
         /// <returns>The DataAdapter</returns>
         private ICPDevServiceInterface GetRequestDataAdapter(ServerCallContext context)
         {
-            if (services.ContainsKey(context.RequestHeaders.GetValue(RPCManager.ServerKey)))
+            if (services.ContainsKey(context.RequestHeaders.GetValue(RPCManager.ServerKey) ?? ""))
             {
                 return services[context.RequestHeaders.GetValue(RPCManager.ServerKey)];
             }
             else
             {
-                return null;
+                throw new RpcException(new Status(StatusCode.NotFound, "No service registered under this name"));
             }
         }
     }
