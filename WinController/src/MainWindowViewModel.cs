@@ -139,7 +139,7 @@ namespace WinController
             get
             {
                 return new CommandRelay(
-                    (p) => { return HistoryLogComamndExecute(p); },
+                    (p) => { return HistoryLogCommandExecute(p); },
                     (p) => { return true; });
             }
         }
@@ -149,12 +149,12 @@ namespace WinController
             get
             {
                 return new CommandRelay(
-                    (p) => { return RuntimeLogComamndExecute(p); },
+                    (p) => { return RuntimeLogCommandExecute(p); },
                     (p) => { return true; });
             }
         }
 
-        private object HistoryLogComamndExecute(object parameter)
+        private object HistoryLogCommandExecute(object parameter)
         {
             // The file log view model is created once and reused, so reopening history keeps its
             // state.
@@ -169,7 +169,7 @@ namespace WinController
             return null;
         }
 
-        private object RuntimeLogComamndExecute(object parameter)
+        private object RuntimeLogCommandExecute(object parameter)
         {
             CanPause = true;
             LogViewModel = _runtimeLogViewModel;

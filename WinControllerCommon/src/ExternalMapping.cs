@@ -203,7 +203,7 @@ namespace WinController.Common
 
             this.Clear();
 
-            external.ToList().ForEach(iomap => this.Add(iomap));
+            external.ToList().ForEach(mapping => this.Add(mapping));
         }
         #endregion
     }

@@ -53,7 +53,7 @@ namespace WinController.Common.Network
 
         ~RedundantNetwork()
         {
-            NetworkChange.NetworkAddressChanged -= (sender, e) => CheckRednetwork();
+            NetworkChange.NetworkAddressChanged -= (sender, e) => CheckRedNetwork();
 
             foreach (IPAddressInfo ipInfo in VXP_IP_List)
             {
@@ -75,7 +75,7 @@ namespace WinController.Common.Network
 
             activeInterface = CheckActiveNetworkAdapter();
 
-            NetworkChange.NetworkAddressChanged += (sender, e) => CheckRednetwork();
+            NetworkChange.NetworkAddressChanged += (sender, e) => CheckRedNetwork();
         }
 
 
@@ -83,7 +83,7 @@ namespace WinController.Common.Network
         /// Both null counts as no change. A change is a switch between null and a card, or between
         /// two cards whose MACs differ.
         /// </summary>
-        private void CheckRednetwork()
+        private void CheckRedNetwork()
         {
             bool bNetworkChange = false;
 
@@ -185,9 +185,9 @@ namespace WinController.Common.Network
         {
             uint ipAddress = BitConverter.ToUInt32(address.GetAddressBytes(), 0);
             uint ipMaskV4 = BitConverter.ToUInt32(mask.GetAddressBytes(), 0);
-            uint broadCastIpAddress = ipAddress & ipMaskV4;
+            uint networkIpAddress = ipAddress & ipMaskV4;
 
-            return new IPAddress(BitConverter.GetBytes(broadCastIpAddress));
+            return new IPAddress(BitConverter.GetBytes(networkIpAddress));
         }
         private static IPAddress GetHostAddress(IPAddress address, IPAddress network)
         {

@@ -280,14 +280,14 @@ namespace WinController.Common.RPC.GRPC
 
         public override Task<gRpcVMTaskState> GetTaskState(ArgumentString request, ServerCallContext context)
         {
-            var taskData = GetRequestController(context).GetTaskState(request.Value);
+            var taskState = GetRequestController(context).GetTaskState(request.Value);
 
             return Task.FromResult(new gRpcVMTaskState {
-                Cycles = (uint)taskData.Cycles,
-                CycleTime = taskData.CycleTime,
-                Duration = (uint) taskData.Duration,
-                Status1 = taskData.Status1,
-                SystemClock = (uint) taskData.SystemClock
+                Cycles = (uint)taskState.Cycles,
+                CycleTime = taskState.CycleTime,
+                Duration = (uint) taskState.Duration,
+                Status1 = taskState.Status1,
+                SystemClock = (uint) taskState.SystemClock
             });
         }
 

@@ -44,7 +44,7 @@ namespace WinController.Common.RPC.GRPC
         /// <returns>Task, return bool awaitable asynchronously for if the AdapterInstance was added</returns>
         public override Task<ReturnBool> AddAdapter(ArgumentString request, ServerCallContext context)
         {
-            return Task.FromResult(new ReturnBool { Value = GetRequestDataAdapter(context).AddAdapter(request.Value) });
+            return Task.FromResult(new ReturnBool { Value = GetRequestService(context).AddAdapter(request.Value) });
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace WinController.Common.RPC.GRPC
         /// <returns>Task, return bool awaitable asynchronously for if the new controller was added</returns>
         public override Task<ReturnBool> AddController(AddControllerRequest request, ServerCallContext context)
         {
-            return Task.FromResult(new ReturnBool { Value = GetRequestDataAdapter(context).AddController(request.Name, (ControllerTypes)request.ControllerType) });
+            return Task.FromResult(new ReturnBool { Value = GetRequestService(context).AddController(request.Name, (ControllerTypes)request.ControllerType) });
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace WinController.Common.RPC.GRPC
         /// <returns>Task, return bool awaitable asynchronously for if new adapter was added</returns>
         public override Task<ReturnBool> AddDataAdapterFromString(ArgumentString request, ServerCallContext context)
         {
-            return Task.FromResult(new ReturnBool { Value = GetRequestDataAdapter(context).AddDataAdapter(request.Value) });
+            return Task.FromResult(new ReturnBool { Value = GetRequestService(context).AddDataAdapter(request.Value) });
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace WinController.Common.RPC.GRPC
             byte[] array = new byte[request.Value.Length];
             request.Value.CopyTo(array, 0);
 
-            return Task.FromResult(new ReturnBool { Value = GetRequestDataAdapter(context).AddDataAdapter(array) });
+            return Task.FromResult(new ReturnBool { Value = GetRequestService(context).AddDataAdapter(array) });
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace WinController.Common.RPC.GRPC
         /// <returns>Task, return bool awaitable asynchronously for if the remote controller was added</returns>
         public override Task<ReturnBool> AddExternalController(AddExternalControllerRequest request, ServerCallContext context)
         {
-            return Task.FromResult(new ReturnBool { Value = GetRequestDataAdapter(context).AddExternalController(request.SName, request.SServiceUrl, request.BTcpConnection, request.IRetryDelay) });
+            return Task.FromResult(new ReturnBool { Value = GetRequestService(context).AddExternalController(request.SName, request.SServiceUrl, request.BTcpConnection, request.IRetryDelay) });
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace WinController.Common.RPC.GRPC
         public override Task<ReturnStringArray> GetAdapters(Empty request, ServerCallContext context)
         {
             ReturnStringArray retArray = new ReturnStringArray();
-            retArray.Value.AddRange(GetRequestDataAdapter(context).GetAdapters());
+            retArray.Value.AddRange(GetRequestService(context).GetAdapters());
 
             return Task.FromResult(retArray);
         }
@@ -116,7 +116,7 @@ namespace WinController.Common.RPC.GRPC
         /// <returns>Task, return string awaitable asynchronously with the app config</returns>
         public override Task<ReturnString> GetAppConfig(ArgumentBool request, ServerCallContext context)
         {
-            return Task.FromResult(new ReturnString { Value = GetRequestDataAdapter(context).GetAppConfig(request.Value) });
+            return Task.FromResult(new ReturnString { Value = GetRequestService(context).GetAppConfig(request.Value) });
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace WinController.Common.RPC.GRPC
         public override Task<ReturnStringArray> GetControllers(Empty request, ServerCallContext context)
         {
             ReturnStringArray retArray = new ReturnStringArray();
-            retArray.Value.AddRange(GetRequestDataAdapter(context).GetControllers());
+            retArray.Value.AddRange(GetRequestService(context).GetControllers());
 
             return Task.FromResult(retArray);
         }
@@ -142,7 +142,7 @@ namespace WinController.Common.RPC.GRPC
         public override Task<ReturnStringArray> GetDataAdapters(Empty request, ServerCallContext context)
         {
             ReturnStringArray retArray = new ReturnStringArray();
-            retArray.Value.AddRange(GetRequestDataAdapter(context).GetDataAdapters());
+            retArray.Value.AddRange(GetRequestService(context).GetDataAdapters());
 
             return Task.FromResult(retArray);
         }
@@ -156,7 +156,7 @@ namespace WinController.Common.RPC.GRPC
         public override Task<ReturnStringArray> GetExternalControllers(ArgumentBool request, ServerCallContext context)
         {
             ReturnStringArray retArray = new ReturnStringArray();
-            retArray.Value.AddRange(GetRequestDataAdapter(context).GetExternalControllers(request.Value));
+            retArray.Value.AddRange(GetRequestService(context).GetExternalControllers(request.Value));
 
             return Task.FromResult(retArray);
         }
@@ -169,7 +169,7 @@ namespace WinController.Common.RPC.GRPC
         /// <returns>Task, return bool awaitable asynchronously with if the AdapterInstance could be removed</returns>
         public override Task<ReturnBool> RemoveAdapter(ArgumentString request, ServerCallContext context)
         {
-            return Task.FromResult(new ReturnBool { Value = GetRequestDataAdapter(context).RemoveAdapter(request.Value) });
+            return Task.FromResult(new ReturnBool { Value = GetRequestService(context).RemoveAdapter(request.Value) });
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace WinController.Common.RPC.GRPC
         /// <returns>Task, return bool awaitable asynchronously with if the controller could be removed</returns>
         public override Task<ReturnBool> RemoveController(ArgumentString request, ServerCallContext context)
         {
-            return Task.FromResult(new ReturnBool { Value = GetRequestDataAdapter(context).RemoveController(request.Value) });
+            return Task.FromResult(new ReturnBool { Value = GetRequestService(context).RemoveController(request.Value) });
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace WinController.Common.RPC.GRPC
         /// <returns>Task, return bool awaitable asynchronously with if the dataAdapter could be removed</returns>
         public override Task<ReturnBool> RemoveDataAdapter(ArgumentString request, ServerCallContext context)
         {
-            return Task.FromResult(new ReturnBool { Value = GetRequestDataAdapter(context).RemoveDataAdapter(request.Value) });
+            return Task.FromResult(new ReturnBool { Value = GetRequestService(context).RemoveDataAdapter(request.Value) });
         }
 
         /// <summary>
@@ -202,17 +202,17 @@ namespace WinController.Common.RPC.GRPC
         /// <returns>Task, return bool awaitable asynchronously with if the connection could be removed</returns>
         public override Task<ReturnBool> RemoveExternalController(ArgumentString request, ServerCallContext context)
         {
-            return Task.FromResult(new ReturnBool { Value = GetRequestDataAdapter(context).RemoveExternalController(request.Value) });
+            return Task.FromResult(new ReturnBool { Value = GetRequestService(context).RemoveExternalController(request.Value) });
         }
 
         #endregion
 
         /// <summary>
-        /// Gets the DataAdapter of the request
+        /// Gets the service of the request
         /// </summary>
         /// <param name="context">Context of the call</param>
-        /// <returns>The DataAdapter</returns>
-        private ICPDevServiceInterface GetRequestDataAdapter(ServerCallContext context)
+        /// <returns>The service</returns>
+        private ICPDevServiceInterface GetRequestService(ServerCallContext context)
         {
             if (services.ContainsKey(context.RequestHeaders.GetValue(RPCManager.ServerKey) ?? ""))
             {
