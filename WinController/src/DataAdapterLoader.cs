@@ -45,8 +45,7 @@ namespace WinController
         public ICommDev LoadIOAdapter(string dll, string className)
         {
             // Unlike LoadDataAdapter, failures here are not logged and go straight to the caller.
-            ICommDev t = (ICommDev)Assembly.LoadFrom(dll).CreateInstance(className);
-            return t;
+            return (ICommDev)Assembly.LoadFrom(dll).CreateInstance(className);
         }
     }
 }

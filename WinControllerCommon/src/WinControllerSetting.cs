@@ -41,12 +41,9 @@ namespace WinController.Common
         {
             var parsed = JsonConvert.DeserializeObject<WinControllerSetting>(File.ReadAllText(SettingPath));
 
-            int index = 0;
-
             foreach (var property in typeof(WinControllerSetting).GetProperties())
             {
                 property.SetValue(this, property.GetValue(parsed));
-                index++;
             }
 
             SetupWatchForChanges(SettingPath);

@@ -360,7 +360,7 @@ namespace WinController.Common.Controllers
                     return retVal;
                 }
 
-                retVal = target.LoadProgram(sDCPFile, 0xffff);
+                retVal = target.LoadProgram(sDCPFile, UInt16.MaxValue);
                 if (retVal != 0)
                 {
                     System.Console.WriteLine("target.LoadProgram(sDCPFile, UInt16.MaxValue) return ");
@@ -403,8 +403,8 @@ namespace WinController.Common.Controllers
                 {
                     if ((ulong)address + count > 0xffff)
                         return new byte[0];
-                    byte[] result = new byte[(int)count];
-                    Marshal.Copy(globalMemory.Offset(address), result, 0, (int)count);
+                    byte[] result = new byte[count];
+                    Marshal.Copy(globalMemory.Offset(address), result, 0, count);
                     return result;
                 }
                 else

@@ -239,15 +239,9 @@ namespace WinController.Common.Network
             IPAddress Mask = IPAddress.Parse(SubnetMask);
 
 
-            int intNTEC = 0;
-            int intNTEI = 0;
-            IntPtr NTEContext = new IntPtr(intNTEC);
-            IntPtr NTEInstance = new IntPtr(intNTEI);
-
-
             // The cast keeps the address bytes in memory order, which is the network byte order
             // AddIPAddress expects. A result of zero means success.
-            uint result = AddIPAddress((uint)IP.Address, (uint)Mask.Address, ifIndex, out NTEContext, out NTEInstance);
+            uint result = AddIPAddress((uint)IP.Address, (uint)Mask.Address, ifIndex, out IntPtr NTEContext, out IntPtr NTEInstance);
 
             if (result == 0)
                 ipInfo.NTEContext = NTEContext;

@@ -19,10 +19,8 @@ namespace WinController.Common.RPC.GRPC
         public gRpcControllerClient(string target, string serviceName)
         {
 
-            var callInfo = new Metadata();
+            callInfo = new Metadata();
             callInfo.Add(RPCManager.ServerKey, serviceName ?? "");
-
-            this.callInfo = callInfo;
 
             Channel channel = new Channel(target, ChannelCredentials.Insecure);
             gRpcClient = new CPDevController.CPDevControllerClient(channel);
@@ -359,7 +357,7 @@ namespace WinController.Common.RPC.GRPC
 
             if (controllers.ContainsKey(serviceKey))
             {
-                return (ICPDevControllerInterface)controllers[serviceKey];
+                return controllers[serviceKey];
             }
 
             throw new RpcException(new Status(StatusCode.NotFound, "No service registered under this name"));

@@ -14,10 +14,8 @@ namespace WinController.Common.RPC.GRPC
 
         public gRpcDataAdapterClient(string target, string serviceName)
         {
-            var callInfo = new Metadata();
+            callInfo = new Metadata();
             callInfo.Add(RPCManager.ServerKey, serviceName ?? "");
-
-            this.callInfo = callInfo;
 
             Channel channel = new Channel(target, ChannelCredentials.Insecure);
             gRpcClient = new CPDevDataAdapter.CPDevDataAdapterClient(channel);
@@ -84,7 +82,7 @@ namespace WinController.Common.RPC.GRPC
 
             if (dataAdapters.ContainsKey(serviceKey))
             {
-                return (ICPDevDataAdapterInterface)dataAdapters[serviceKey];
+                return dataAdapters[serviceKey];
             }
 
             throw new RpcException(new Status(StatusCode.NotFound, "No service registered under this name"));

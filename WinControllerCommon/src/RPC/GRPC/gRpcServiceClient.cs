@@ -17,10 +17,8 @@ namespace WinController.Common.RPC.GRPC
         Metadata callInfo;
         Channel channel;
         public gRpcServiceClient(string target, string serviceName) {
-            var callInfo = new Metadata();
+            callInfo = new Metadata();
             callInfo.Add(RPCManager.ServerKey, serviceName ?? "");
-
-            this.callInfo = callInfo;
 
             channel = new Channel(target, ChannelCredentials.Insecure);
             gRpcClient = new CPDevService.CPDevServiceClient(channel);
